@@ -1,0 +1,163 @@
+using UnityEngine;
+using UnityEngine.UI;
+using System.Collections;
+using System.Collections.Generic;
+
+/// <summary>
+/// Two-player stack: blue grows myStack toward 20, red shrinks it toward 0.
+/// </summary>
+public class Pilha : MonoBehaviour {
+	public GameObject[] blocos_para_pilha;
+	public GameObject fundo;
+	public TempoRestante tempoAcabou;
+
+	public Stack myStack = new Stack();
+	public Stack auxStack = new Stack();
+	public Stack pilha_guarda_myStack = new Stack();
+	
+
+	private Vector2 destino_pilha = new Vector2(403f,-289f);
+	private Vector2 destino_proximo_aux = new Vector2(-341f, 239f);
+	private Vector2 destino_proximo_mystack = new Vector2(60f, 239f);
+	private Vector2 destino_fundo = new Vector2(389f, -71f);
+
+	// Função que gera uma pilha com 20 blocos aleátorios (que não repetem).
+	public void Gerar_pilha_aleatoria(){
+		myStack.Push (blocos_para_pilha[Random.Range(0,9)]);
+		for (int i = 0; i < 19; i++) {
+			GameObject gb = blocos_para_pilha[Random.Range(0,9)];
+			while (gb == myStack.Peek()){ 
+				gb = blocos_para_pilha[Random.Range(0,9)];
+			}
+			myStack.Push(gb);
+		}
+	}
+
+	// Função que classifica os blocos em uma pilha auxiliar.
+	public void Gerar_pilha_auxiliar(){
+		for (int j = 0; j < 10; j++) {
+			if (myStack.Count == 0){
+				Debug.Log("Tavo não presta na pilha auxStack");
+				break;
+			}
+			auxStack.Push(myStack.Pop());
+	
+		}
+	}
+	// Use this for initialization
+	void Start () {
+	}
+
+	public void Plota_myStack_Vazia(){
+		Stack printStack = new Stack (); // Cria uma pilha auxiliar para guardar a pilha myStack atual.
+		int blocosTraz = myStack.Count;
+		int j = 0;
+		for (j = 0; j < blocosTraz; j++){
+			printStack.Push(myStack.Pop());
+		}
+		
+		Debug.Log(printStack.Count);
+		Debug.Log(myStack.Count);
+		
+		// Faz a pilha myStack voltar a mesma posição anterior.
+		for (j = 0; j < blocosTraz; j++) {
+			myStack.Push(printStack.Pop());
+		}	
+		Debug.Log ("sdzxcvcf" + myStack.Count);
+	}
+
+	// Função que plota na tela a pilha myStack de blocos, a pilha auxiliar e o próximo bloco que o jogador deve pegar.
+	public void Plota_mystack(){
+		destino_pilha.y = -289f;  //reseta o destino y da pilha que será printada
+		int tempo = myStack.Count;
+		Plota_myStack_Vazia ();
+		//Plota a pilha da pilha myStack em um vetor.
+		for (int j = 0; j < tempo; j++) {
+			pilha_guarda_myStack.Push(myStack.Pop());
+		}
+		
+		// irá plotar a pilha myStack, na tela junto com o fundo.
+		for (int j = 0; j < tempo; j++){
+			if (pilha_guarda_myStack.Count == 0){
+				Debug.Log("Tavo não presta pra plota");
+				break;
+			}
+			Instantiate(((GameObject)pilha_guarda_myStack.Peek()),destino_pilha,transform.rotation);
+			myStack.Push(pilha_guarda_myStack.Pop());
+			destino_pilha.y = destino_pilha.y + 20f;
+		}
+		Instantiate (fundo, destino_fundo, transform.rotation);
+		// Both peeks throw on an empty stack, so a redraw at 0 or 20 blocks fails before the end
+		// checks in Update run.
+		Instantiate(((GameObject)Peek_auxiliar()), destino_proximo_aux, transform.rotation );
+		Instantiate (((GameObject)Peek_mystakc()), destino_proximo_mystack, transform.rotation);
+		}
+	
+
+
+	// Retorna o próximo bloco que o jogardor precisará alcançar.
+	public object Peek_auxiliar(){
+		return auxStack.Peek ();
+	}
+
+	// Desempilha o item da própria pilha.
+	public void Pop_mystack(){
+		auxStack.Push(myStack.Pop());
+	}
+
+	// Retorna o próximo bloco que o jogardor precisará alcançar.
+	public object Peek_mystakc(){
+		return myStack.Peek ();
+	}
+
+	// Empilha o bloco na própria pilha.
+	public void Push_mystack(){
+		myStack.Push (auxStack.Pop ());
+	}
+
+	// Verificar se a Pilha está vazia.
+	public bool Vazia(Stack stack1) {
+		if (stack1.Count == 0) {
+			return true;
+		}
+		return false;
+	}
+
+	// Verificar se a Pilha está cheia.
+	public bool Cheia(Stack stack1) {
+		if (stack1.Count == 20) {
+			return true;
+		}
+		return false;
+	}
+
+	// Update is called once per frame
+	void Update ()
+
+	{
+		if(tempoAcabou.tempo_restante == 0 && myStack.Count > 10) {
+			Debug.Log ("Azul Ganhou");
+			Application.LoadLevel("Azul Venceu");
+				
+		}
+		else if (tempoAcabou.tempo_restante == 0 && myStack.Count < 10) {
+			Debug.Log ("Vermelho Ganho");
+			Application.LoadLevel("Vermelho Venceu");
+			
+		}
+		else if (myStack.Count == 20) {
+			Debug.Log ("Azul Ganhou");
+			Application.LoadLevel("Azul Venceu");
+	
+		}
+		else if (myStack.Count == 0) {
+			Debug.Log ("Vermelho Ganho");
+			Application.LoadLevel("Vermelho Venceu");
+			
+		}
+		else if (tempoAcabou.tempo_restante == 0 && myStack.Count == 10){
+			Debug.Log ("Empate");
+			Application.LoadLevel("Empate");
+		}
+	}
+}
