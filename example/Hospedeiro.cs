@@ -16,7 +16,7 @@ public class Hospedeiro {
 	public const float passo = 1f / 64;
 	// Quantas palavras cada comando tem.
 	private static readonly Dictionary<string, int> comandos = new Dictionary<string, int> {
-		{ "espera", 2 }, { "tecla", 3 }, { "clica", 2 }, { "mostra", 1 }
+		{ "espera", 2 }, { "tecla", 3 }, { "clica", 2 }, { "toca", 3 }, { "encosta", 1 }, { "afasta", 1 }, { "mostra", 1 }
 	};
 	public string cena;
 	private bool iniciada;
@@ -68,6 +68,28 @@ public class Hospedeiro {
 			Chama (botao, p[1]);
 			CarregaPedido ();
 			break;
+		case "toca":
+			GameObject jogador = Objeto (p[1] == "azul" ? "JogadorAzul" : p[1] == "vermelho" ? "JogadorVermelho" : null);
+			GameObject bloco = SceneManager.objetos.FirstOrDefault (o => o.tag == p[2] && o.GetComponent<Collider2D> () != null);
+			if (jogador == null || bloco == null) {
+				Console.WriteLine ("não há jogador " + p[1] + " ou bloco " + p[2] + " nesta cena");
+				return;
+			}
+			Avisa (jogador, "OnTriggerEnter2D", bloco.GetComponent<Collider2D> ());
+			Quadro ();
+			break;
+		case "encosta":
+		case "afasta":
+			GameObject azul = Objeto ("JogadorAzul"), vermelho = Objeto ("JogadorVermelho");
+			if (azul == null || vermelho == null) {
+				Console.WriteLine ("não há os dois jogadores nesta cena");
+				return;
+			}
+			Collision2D colisao = new Collision2D { gameObject = vermelho, rigidbody = vermelho.GetComponent<Rigidbody2D> () };
+			foreach (string metodo in p[0] == "encosta" ? new[] { "OnCollisionEnter2D", "OnCollisionStay2D" } : new[] { "OnCollisionExit2D" }) {
+				Avisa (azul, metodo, colisao);
+			}
+			break;
 		case "mostra":
 			Mostra ();
 			break;
@@ -105,6 +127,12 @@ public class Hospedeiro {
 			foreach (Image imagem in objeto.GetComponents<Image> ()) {
 				Console.WriteLine ("  botão " + objeto.name + ": alfa " + Numero (imagem.color.a));
 			}
+			foreach (Rigidbody2D corpo in objeto.GetComponents<Rigidbody2D> ()) {
+				Console.WriteLine ("  " + objeto.name + " isKinematic: " + corpo.isKinematic);
+			}
+			if (objeto.name.StartsWith ("Jogador")) {
+				Console.WriteLine ("  " + objeto.name + " em " + Posicao (objeto.transform.position));
+			}
 		}
 		Console.WriteLine ("  volume: " + Numero (AudioListener.volume));
 		// O que os scripts desenharam: a última cópia em cada posição, que fica por cima.
@@ -119,6 +147,17 @@ public class Hospedeiro {
 
 	private static string Posicao (Vector2 posicao){
 		return "(" + Numero (posicao.x) + ", " + Numero (posicao.y) + ")";
+	}
+
+	private static GameObject Objeto (string nome){
+		return SceneManager.objetos.FirstOrDefault (o => o.name == nome);
+	}
+
+	// Chama o método em cada script do objeto, como o motor avisa de um toque ou colisão.
+	private static void Avisa (GameObject objeto, string metodo, object argumento){
+		foreach (MonoBehaviour script in objeto.GetComponents<MonoBehaviour> ()) {
+			Chama (script, metodo, argumento);
+		}
 	}
 
 	private static MonoBehaviour[] Scripts (){

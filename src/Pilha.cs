@@ -87,10 +87,13 @@ public class Pilha : MonoBehaviour {
 			destino_pilha.y = destino_pilha.y + 20f;
 		}
 		Instantiate (fundo, destino_fundo, transform.rotation);
-		// Both peeks throw on an empty stack, so a redraw at 0 or 20 blocks fails before the end
-		// checks in Update run.
-		Instantiate(((GameObject)Peek_auxiliar()), destino_proximo_aux, transform.rotation );
-		Instantiate (((GameObject)Peek_mystakc()), destino_proximo_mystack, transform.rotation);
+		// At 0 or 20 blocks one stack is empty, so only a stack that still has blocks draws its next one.
+		if (!Vazia (auxStack)) {
+			Instantiate(((GameObject)Peek_auxiliar()), destino_proximo_aux, transform.rotation );
+		}
+		if (!Vazia (myStack)) {
+			Instantiate (((GameObject)Peek_mystakc()), destino_proximo_mystack, transform.rotation);
+		}
 		}
 	
 

@@ -93,10 +93,11 @@ public class Pilha_single : MonoBehaviour {
 			myStack.Push(pilha_guarda_myStack.Pop());
 			destino_pilha.y = destino_pilha.y + 20f;
 		}
-		// Draws the background, then the next block to collect; this throws if the auxiliary stack
-		// is empty.
+		// Draws the background, then the next block to collect while one is left.
 		Instantiate (fundo, destino_fundo, transform.rotation);
-		Instantiate(((GameObject)Peek_auxiliar()), destino_proximo_aux, transform.rotation);
+		if (!Vazia (auxStack)) {
+			Instantiate(((GameObject)Peek_auxiliar()), destino_proximo_aux, transform.rotation);
+		}
 	}
 	/// <summary>
 	/// Throws when the auxiliary stack is empty, which happens once every block has been collected.
