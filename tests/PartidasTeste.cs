@@ -32,7 +32,7 @@ public class PartidasTeste : TesteDoJogo {
 		Assert.Equal (20, pilha.auxStack.Count);
 		Assert.Equal ("Faltam  20 blocos", pilha.qtd_blocos.text);
 		jogo.Executa ("toca azul " + Errada (pilha.Peek_auxiliar ()));
-		Assert.Equal (0, pilha.myStack.Count);
+		Assert.Empty (pilha.myStack);
 		Assert.Equal ("Faltam  20 blocos", pilha.qtd_blocos.text);
 	}
 
