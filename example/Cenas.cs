@@ -52,12 +52,14 @@ public static class Cenas {
 	}
 
 	private static void SinglePlayer (){
-		Pilha_single pilha = Objeto ("Pilha").AddComponent<Pilha_single> ();
+		// A pilha fica no objeto do jogador azul, que a pega em Start.
+		GameObject jogador = Objeto ("JogadorAzul");
+		Pilha_single pilha = jogador.AddComponent<Pilha_single> ();
 		pilha.blocos_para_pilha = Blocos (false);
 		pilha.fundo = new GameObject ("Fundo");
 		pilha.tempoAcabou = Tempo ();
 		pilha.qtd_blocos = Objeto ("QtdBlocos").AddComponent<Text> ();
-		JogadorAzul_single azul = Objeto ("JogadorAzul").AddComponent<JogadorAzul_single> ();
+		JogadorAzul_single azul = jogador.AddComponent<JogadorAzul_single> ();
 		azul.velocidade = velocidade;
 		azul.player = Sprite ("SpriteAzul");
 		azul.p1 = pilha;
@@ -68,11 +70,12 @@ public static class Cenas {
 	}
 
 	private static void Multplayer (){
-		Pilha pilha = Objeto ("Pilha").AddComponent<Pilha> ();
+		GameObject jogador = Objeto ("JogadorAzul");
+		Pilha pilha = jogador.AddComponent<Pilha> ();
 		pilha.blocos_para_pilha = Blocos (false);
 		pilha.fundo = new GameObject ("Fundo");
 		pilha.tempoAcabou = Tempo ();
-		JogadorAzul azul = Objeto ("JogadorAzul").AddComponent<JogadorAzul> ();
+		JogadorAzul azul = jogador.AddComponent<JogadorAzul> ();
 		azul.velocidade = velocidade;
 		azul.player = Sprite ("SpriteAzul");
 		azul.p1 = pilha;
