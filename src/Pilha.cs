@@ -14,6 +14,7 @@ public class Pilha : MonoBehaviour {
 	public Stack myStack = new Stack();
 	public Stack auxStack = new Stack();
 	public Stack pilha_guarda_myStack = new Stack();
+	private List<GameObject> desenhados = new List<GameObject> (); // O que o último Plota_mystack pôs na tela.
 	
 
 	private Vector2 destino_pilha = new Vector2(403f,-289f);
@@ -68,6 +69,11 @@ public class Pilha : MonoBehaviour {
 
 	// Função que plota na tela a pilha myStack de blocos, a pilha auxiliar e o próximo bloco que o jogador deve pegar.
 	public void Plota_mystack(){
+		// Apaga o desenho anterior, para que as cópias não se acumulem na tela.
+		foreach (GameObject desenhado in desenhados) {
+			Destroy (desenhado);
+		}
+		desenhados.Clear ();
 		destino_pilha.y = -289f;  //reseta o destino y da pilha que será printada
 		int tempo = myStack.Count;
 		Plota_myStack_Vazia ();
@@ -82,17 +88,17 @@ public class Pilha : MonoBehaviour {
 				Debug.Log("Tavo não presta pra plota");
 				break;
 			}
-			Instantiate(((GameObject)pilha_guarda_myStack.Peek()),destino_pilha,transform.rotation);
+			desenhados.Add (Instantiate(((GameObject)pilha_guarda_myStack.Peek()),destino_pilha,transform.rotation));
 			myStack.Push(pilha_guarda_myStack.Pop());
 			destino_pilha.y = destino_pilha.y + 20f;
 		}
-		Instantiate (fundo, destino_fundo, transform.rotation);
+		desenhados.Add (Instantiate (fundo, destino_fundo, transform.rotation));
 		// At 0 or 20 blocks one stack is empty, so only a stack that still has blocks draws its next one.
 		if (!Vazia (auxStack)) {
-			Instantiate(((GameObject)Peek_auxiliar()), destino_proximo_aux, transform.rotation );
+			desenhados.Add (Instantiate(((GameObject)Peek_auxiliar()), destino_proximo_aux, transform.rotation ));
 		}
 		if (!Vazia (myStack)) {
-			Instantiate (((GameObject)Peek_mystakc()), destino_proximo_mystack, transform.rotation);
+			desenhados.Add (Instantiate (((GameObject)Peek_mystakc()), destino_proximo_mystack, transform.rotation));
 		}
 		}
 	

@@ -16,6 +16,7 @@ public class Pilha_single : MonoBehaviour {
 	public Stack myStack = new Stack();
 	public Stack auxStack = new Stack();
 	public Stack pilha_guarda_myStack = new Stack();
+	private List<GameObject> desenhados = new List<GameObject> (); // O que o último Plota_mystack pôs na tela.
 
 	private Vector2 destino_pilha = new Vector2 (403f, -289f);
 	private Vector2 destino_proximo_aux = new Vector2 (-341f, 239f);
@@ -74,6 +75,11 @@ public class Pilha_single : MonoBehaviour {
 
 	// Função que plota na tela a pilha myStack de blocos, a pilha auxiliar e o próximo bloco que o jogador deve pegar.
 	public void Plota_mystack(){
+		// Apaga o desenho anterior, para que as cópias não se acumulem na tela.
+		foreach (GameObject desenhado in desenhados) {
+			Destroy (desenhado);
+		}
+		desenhados.Clear ();
 		// Resets the drawing start so each redraw begins at the bottom slot.
 		destino_pilha.y = -289f;  //reseta o destino y da pilha que será printada
 		int tempo = myStack.Count;
@@ -89,14 +95,14 @@ public class Pilha_single : MonoBehaviour {
 				Debug.Log("Tavo não presta pra plota");
 				break;
 			}
-			Instantiate(((GameObject)pilha_guarda_myStack.Peek()),destino_pilha,transform.rotation);
+			desenhados.Add (Instantiate(((GameObject)pilha_guarda_myStack.Peek()),destino_pilha,transform.rotation));
 			myStack.Push(pilha_guarda_myStack.Pop());
 			destino_pilha.y = destino_pilha.y + 20f;
 		}
 		// Draws the background, then the next block to collect while one is left.
-		Instantiate (fundo, destino_fundo, transform.rotation);
+		desenhados.Add (Instantiate (fundo, destino_fundo, transform.rotation));
 		if (!Vazia (auxStack)) {
-			Instantiate(((GameObject)Peek_auxiliar()), destino_proximo_aux, transform.rotation);
+			desenhados.Add (Instantiate(((GameObject)Peek_auxiliar()), destino_proximo_aux, transform.rotation));
 		}
 	}
 	/// <summary>

@@ -41,6 +41,7 @@ public class PartidasTeste : TesteDoJogo {
 		Comeca ("SinglePlayer");
 		Pilha_single pilha = Componente<Pilha_single> ();
 		for (int i = 0; i < 20; i++) {
+			Assert.Single (SceneManager.objetos, o => o.name == "Fundo(Clone)");
 			jogo.Executa ("toca azul " + Nome (pilha.Peek_auxiliar ()));
 		}
 		Assert.Equal (20, pilha.myStack.Count);
@@ -79,6 +80,9 @@ public class PartidasTeste : TesteDoJogo {
 		Assert.Equal (11, pilha.myStack.Count);
 		jogo.Executa ("toca vermelho " + Nome (pilha.Peek_mystakc ()));
 		Assert.Equal (10, pilha.myStack.Count);
+		// Cada redesenho apaga o anterior: a pilha mostra só os 10 blocos que tem.
+		Assert.Equal (10, SceneManager.objetos.Count (o => o.transform.position.x == 403f));
+		Assert.Single (SceneManager.objetos, o => o.name == "Fundo(Clone)");
 	}
 
 	[Theory]

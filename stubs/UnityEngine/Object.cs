@@ -3,7 +3,7 @@ using UnityEngine.SceneManagement;
 
 namespace UnityEngine {
 	/// <summary>
-	/// Base of the engine's objects; Instantiate copies a GameObject into the loaded scene.
+	/// Base of the engine's objects; Instantiate copies a GameObject into the loaded scene, Destroy takes it out.
 	/// </summary>
 	public class Object {
 		// Copia o objeto na posição dada e registra a cópia na cena carregada.
@@ -13,6 +13,11 @@ namespace UnityEngine {
 			copia.transform.rotation = rotation;
 			SceneManager.objetos.Add (copia);
 			return copia;
+		}
+
+		// Tira o objeto da cena carregada.
+		public static void Destroy (GameObject obj){
+			SceneManager.objetos.Remove (obj);
 		}
 	}
 }
