@@ -44,9 +44,9 @@ public class JogadorVermelho : MonoBehaviour {
 	}
 	// Quando o jogador entrar no Bloco o mesmo remove o bloco da pilha sequencial.
 	void OnTriggerEnter2D(Collider2D co){
-		Debug.Log ("Peak: " + p1.Peek_mystakc().ToString());
+		Debug.Log ("Peak: " + p1.Peek_mystack().ToString());
 		Debug.Log ("Cod: " + co.gameObject.tag + " (UnityEngine.GameObject)");
-		if(co.gameObject.tag + " (UnityEngine.GameObject)" == p1.Peek_mystakc().ToString()){
+		if(co.gameObject.tag + " (UnityEngine.GameObject)" == p1.Peek_mystack().ToString()){
 			Debug.Log ("entrei");
 			p1.Pop_mystack();   // guarda o item da pilha myStack na pilha auxiliar  
 			p1.Plota_mystack ();

@@ -98,7 +98,7 @@ public class Pilha : MonoBehaviour {
 			desenhados.Add (Instantiate(((GameObject)Peek_auxiliar()), destino_proximo_aux, transform.rotation ));
 		}
 		if (!Vazia (myStack)) {
-			desenhados.Add (Instantiate (((GameObject)Peek_mystakc()), destino_proximo_mystack, transform.rotation));
+			desenhados.Add (Instantiate (((GameObject)Peek_mystack()), destino_proximo_mystack, transform.rotation));
 		}
 		}
 	
@@ -115,7 +115,7 @@ public class Pilha : MonoBehaviour {
 	}
 
 	// Retorna o próximo bloco que o jogardor precisará alcançar.
-	public object Peek_mystakc(){
+	public object Peek_mystack(){
 		return myStack.Peek ();
 	}
 

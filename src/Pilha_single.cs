@@ -116,7 +116,7 @@ public class Pilha_single : MonoBehaviour {
 		auxStack.Push(myStack.Pop());
 	}
 
-	public object Peek_mystakc(){
+	public object Peek_mystack(){
 		return myStack.Peek ();
 	}
 

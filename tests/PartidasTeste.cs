@@ -74,11 +74,11 @@ public class PartidasTeste : TesteDoJogo {
 		Assert.Equal (10, pilha.myStack.Count);
 		Assert.Equal (10, pilha.auxStack.Count);
 		jogo.Executa ("toca azul " + Errada (pilha.Peek_auxiliar ()));
-		jogo.Executa ("toca vermelho " + Errada (pilha.Peek_mystakc ()));
+		jogo.Executa ("toca vermelho " + Errada (pilha.Peek_mystack ()));
 		Assert.Equal (10, pilha.myStack.Count);
 		jogo.Executa ("toca azul " + Nome (pilha.Peek_auxiliar ()));
 		Assert.Equal (11, pilha.myStack.Count);
-		jogo.Executa ("toca vermelho " + Nome (pilha.Peek_mystakc ()));
+		jogo.Executa ("toca vermelho " + Nome (pilha.Peek_mystack ()));
 		Assert.Equal (10, pilha.myStack.Count);
 		// Cada redesenho apaga o anterior: a pilha mostra só os 10 blocos que tem.
 		Assert.Equal (10, SceneManager.objetos.Count (o => o.transform.position.x == 403f));
@@ -95,7 +95,7 @@ public class PartidasTeste : TesteDoJogo {
 		Comeca ("Multplayer");
 		Pilha pilha = Componente<Pilha> ();
 		for (int i = 0; i < toques; i++) {
-			jogo.Executa ("toca " + jogador + " " + Nome (jogador == "azul" ? pilha.Peek_auxiliar () : pilha.Peek_mystakc ()));
+			jogo.Executa ("toca " + jogador + " " + Nome (jogador == "azul" ? pilha.Peek_auxiliar () : pilha.Peek_mystack ()));
 		}
 		if (toques < 10) {
 			Assert.Equal ("Multplayer", jogo.cena);
