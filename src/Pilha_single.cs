@@ -82,15 +82,15 @@ public class Pilha_single : MonoBehaviour {
 		desenhados.Clear ();
 		// Resets the drawing start so each redraw begins at the bottom slot.
 		destino_pilha.y = -289f;  //reseta o destino y da pilha que será printada
-		int tempo = myStack.Count;
+		int quantidade = myStack.Count;
 		Plota_myStack_Vazia ();
 		//Plota a pilha da pilha myStack em um vetor.
-		for (int j = 0; j < tempo; j++) {
+		for (int j = 0; j < quantidade; j++) {
 			pilha_guarda_myStack.Push(myStack.Pop());
 		}
 		
 		// irá plotar a pilha myStack, na tela junto com o fundo.
-		for (int j = 0; j < tempo; j++){
+		for (int j = 0; j < quantidade; j++){
 			if (pilha_guarda_myStack.Count == 0){
 				Debug.Log("Tavo não presta pra plota");
 				break;
